@@ -2,7 +2,7 @@ namespace RiaClassManagerCS.Web
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
@@ -226,7 +226,7 @@ namespace RiaClassManagerCS.Web
             /// <summary>
             /// This matches the EntityState property inherited from EntityObject.
             /// </summary>
-            public System.Data.EntityState EntityState;
+            public System.Data.Entity.EntityState EntityState;
         }
         #endregion
     }

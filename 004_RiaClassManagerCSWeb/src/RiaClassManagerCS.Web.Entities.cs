@@ -3,10 +3,10 @@ namespace RiaClassManagerCS.Web
     using System;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
-    using System.Data;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     

@@ -74,8 +74,8 @@ namespace RiaClassManagerCS.Web.Tests
         [TestMethod]
         public void FactoryRefusesANullRequiredValue()
         {
-            Assert.ThrowsException<ConstraintException>(() => Department.CreateDepartment(3, null, 1000m, DateTime.Today));
-            Assert.ThrowsException<ConstraintException>(() => OnsiteCourse.CreateOnsiteCourse(4022, "Poetry", 2, "123 Smith", null, DateTime.Today));
+            Assert.ThrowsExactly<ConstraintException>(() => Department.CreateDepartment(3, null, 1000m, DateTime.Today));
+            Assert.ThrowsExactly<ConstraintException>(() => OnsiteCourse.CreateOnsiteCourse(4022, "Poetry", 2, "123 Smith", null, DateTime.Today));
         }
     }
 }

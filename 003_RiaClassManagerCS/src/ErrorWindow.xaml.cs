@@ -10,7 +10,7 @@ namespace RiaClassManagerCS
         /// </summary>
         public static DependencyProperty ErrorDetailsProperty = 
             DependencyProperty.Register("ErrorDetails", typeof(string), typeof(ErrorWindow), null);
-        private string ErrorDetails
+        public string ErrorDetails
         {
             get { return GetValue(ErrorDetailsProperty) as string; }
             set { SetValue(ErrorDetailsProperty, value); }

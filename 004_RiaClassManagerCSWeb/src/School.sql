@@ -6,8 +6,9 @@ CREATE TABLE OnlineCourse (CourseID int PRIMARY KEY REFERENCES Course (CourseID)
 CREATE TABLE OnsiteCourse (CourseID int PRIMARY KEY REFERENCES Course (CourseID), Location nvarchar(50) NOT NULL, Days nvarchar(50) NOT NULL, Time datetime NOT NULL);
 CREATE TABLE CourseGrade (EnrollmentID INTEGER PRIMARY KEY, CourseID int NOT NULL REFERENCES Course (CourseID), StudentID int NOT NULL REFERENCES Person (PersonID), Grade decimal NULL);
 CREATE TABLE CourseInstructor (CourseID int NOT NULL REFERENCES Course (CourseID), PersonID int NOT NULL REFERENCES Person (PersonID), PRIMARY KEY (CourseID, PersonID));
--- Timestamp is the row version, filled by the store.
+-- Timestamp is the row version, filled by the store on every insert and update.
 CREATE TABLE OfficeAssignment (InstructorID int PRIMARY KEY REFERENCES Person (PersonID), Location nvarchar(50) NOT NULL, Timestamp blob NOT NULL DEFAULT (randomblob(8)));
+CREATE TRIGGER OfficeAssignment_Timestamp AFTER UPDATE ON OfficeAssignment BEGIN UPDATE OfficeAssignment SET Timestamp = randomblob(8) WHERE InstructorID = NEW.InstructorID; END;
 
 INSERT INTO Department VALUES (1, 'Engineering', 350000, '2007-09-01 00:00:00', 2);
 INSERT INTO Department VALUES (2, 'English', 120000, '2007-09-01 00:00:00', 1);

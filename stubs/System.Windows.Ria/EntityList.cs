@@ -86,11 +86,14 @@ namespace System.Windows.Ria.Data
         public void Remove(T entity)
         {
             this.Require(EntityListOperations.Remove);
-            if (this.Entities.Remove(entity) && !entity.IsNew)
+            if (this.Entities.Remove(entity))
             {
-                this.Removed.Add(entity);
+                if (!entity.IsNew)
+                {
+                    this.Removed.Add(entity);
+                }
+                entity.List = null;
             }
-            entity.List = null;
         }
 
         public IEnumerator<T> GetEnumerator()

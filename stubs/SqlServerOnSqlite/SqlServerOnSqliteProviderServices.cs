@@ -17,6 +17,8 @@ namespace SqlServerOnSqlite
 
         private const string ManifestToken = "2008";
 
+        private const string TopPattern = @"\bSELECT\s+TOP\s*\(([^)]+)\)\s*";
+
         protected override string GetDbProviderManifestToken(DbConnection connection)
         {
             return ManifestToken;
@@ -44,7 +46,8 @@ namespace SqlServerOnSqlite
         }
 
         /// <summary>
-        /// Rewrites the few pieces of SQL Server's dialect that SQLite does not understand.
+        /// Rewrites the few pieces of SQL Server's dialect that SQLite does not understand; a
+        /// SELECT TOP (n), whole statement or subquery, runs as that SELECT with LIMIT n at its end.
         /// </summary>
         internal static string ToSqlite(string sql)
         {
@@ -57,6 +60,16 @@ namespace SqlServerOnSqlite
             if (Regex.IsMatch(sql, @"^\s*(INSERT|UPDATE)\b", RegexOptions.IgnoreCase))
             {
                 sql = Regex.Replace(sql, @"\s+SELECT\b", ";\nSELECT");
+            }
+            for (Match top = Regex.Match(sql, TopPattern); top.Success; top = Regex.Match(sql, TopPattern))
+            {
+                int end = top.Index + top.Length;
+                for (int depth = 0; end < sql.Length && (depth > 0 || sql[end] != ')'); end++)
+                {
+                    depth += sql[end] == '(' ? 1 : sql[end] == ')' ? -1 : 0;
+                }
+                sql = sql.Substring(0, top.Index) + "SELECT " + sql.Substring(top.Index + top.Length, end - top.Index - top.Length)
+                    + "\nLIMIT " + top.Groups[1].Value + sql.Substring(end);
             }
             return sql;
         }

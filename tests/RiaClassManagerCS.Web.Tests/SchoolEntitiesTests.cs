@@ -48,6 +48,16 @@ namespace RiaClassManagerCS.Web.Tests
         }
 
         [TestMethod]
+        public void FirstAndSkipTakeReadTheirRows()
+        {
+            using (SchoolEntities context = new SchoolEntities())
+            {
+                Assert.AreEqual("Fakhouri", context.Persons.OfType<Teacher>().First(t => t.PersonID == 2).LastName);
+                CollectionAssert.AreEqual(new[] { "Barzdukas", "Fakhouri" }, context.Persons.OrderBy(p => p.LastName).Skip(1).Take(2).Select(p => p.LastName).ToList());
+            }
+        }
+
+        [TestMethod]
         public void AddToWritesWhatANewContextReads()
         {
             int personID;

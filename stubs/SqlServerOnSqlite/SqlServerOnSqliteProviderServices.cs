@@ -7,6 +7,7 @@ namespace SqlServerOnSqlite
     using System.Data.Common;
     using System.Data.Entity.Core.Common;
     using System.Data.Entity.Core.Common.CommandTrees;
+    using System.Data.Entity.Infrastructure.Interception;
     using System.Data.Entity.SqlServer;
     using System.Text.RegularExpressions;
     using Mono.Data.Sqlite;
@@ -18,6 +19,11 @@ namespace SqlServerOnSqlite
         private const string ManifestToken = "2008";
 
         private const string TopPattern = @"\bSELECT\s+TOP\s*\(([^)]+)\)\s*";
+
+        static SqlServerOnSqliteProviderServices()
+        {
+            DbInterception.Add(new ForeignKeysOn());
+        }
 
         protected override string GetDbProviderManifestToken(DbConnection connection)
         {

@@ -51,6 +51,15 @@ namespace RiaClassManagerCS.Tests
         }
 
         [TestMethod]
+        public void TeacherWithAnOfficeAndACourseIsNotDeleted()
+        {
+            Dictionary<string, object> kim = new Dictionary<string, object> { { "PersonID", 1 }, { "LastName", "Abercrombie" }, { "FirstName", "Kim" }, { "HireDate", "1995-03-11T00:00:00" } };
+            WebException refused = Assert.ThrowsExactly<WebException>(() => Submit("Delete", kim));
+            Assert.AreEqual(HttpStatusCode.InternalServerError, ((HttpWebResponse)refused.Response).StatusCode);
+            Assert.AreEqual("Abercrombie", RunningApplication.LastNameInDatabase(1));
+        }
+
+        [TestMethod]
         public void TeacherWithoutLastNameIsRefusedAndNothingIsSaved()
         {
             string changeSet = Json.Serialize(new[]

@@ -1,6 +1,7 @@
 -- The School database: its schema and a few sample rows. App_Data/School.db is made from it.
 CREATE TABLE Department (DepartmentID INTEGER PRIMARY KEY, Name nvarchar(50) NOT NULL, Budget decimal NOT NULL, StartDate datetime NOT NULL, Administrator int NULL);
-CREATE TABLE Person (PersonID INTEGER PRIMARY KEY, LastName nvarchar(50) NOT NULL, FirstName nvarchar(50) NOT NULL, HireDate datetime NULL, EnrollmentDate datetime NULL);
+-- PersonID, as SQL Server's identity, never gives a deleted person's number to a new one.
+CREATE TABLE Person (PersonID INTEGER PRIMARY KEY AUTOINCREMENT, LastName nvarchar(50) NOT NULL, FirstName nvarchar(50) NOT NULL, HireDate datetime NULL, EnrollmentDate datetime NULL);
 CREATE TABLE Course (CourseID int PRIMARY KEY, Title nvarchar(100) NOT NULL, Credits int NOT NULL, DepartmentID int NOT NULL REFERENCES Department (DepartmentID));
 CREATE TABLE OnlineCourse (CourseID int PRIMARY KEY REFERENCES Course (CourseID), URL nvarchar(100) NOT NULL);
 CREATE TABLE OnsiteCourse (CourseID int PRIMARY KEY REFERENCES Course (CourseID), Location nvarchar(50) NOT NULL, Days nvarchar(50) NOT NULL, Time datetime NOT NULL);

@@ -48,6 +48,11 @@ namespace RiaClassManagerCS.Tests
 
             Submit("Delete", teacher);
             Assert.IsNull(RunningApplication.LastNameInDatabase(personID));
+
+            teacher["PersonID"] = 0;
+            teacher = Submit("Insert", teacher).Single();
+            Assert.AreNotEqual(personID, (int)teacher["PersonID"], "a deleted teacher's PersonID is not given again");
+            Submit("Delete", teacher);
         }
 
         [TestMethod]

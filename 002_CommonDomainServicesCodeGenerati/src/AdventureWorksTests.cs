@@ -15,7 +15,7 @@ namespace Common.DomainServices.CodeGeneration.Testing
             // Needs a reachable database that already holds employee rows; an empty Employee table
             // fails this test even when loading works.
             AdventureWorks_DataEntities context = new AdventureWorks_DataEntities();
-            var count = context.Employee.Count<Employee>();
+            var count = context.Employee.Count();
             Assert.AreNotEqual<int>(0, count);
         }
     }

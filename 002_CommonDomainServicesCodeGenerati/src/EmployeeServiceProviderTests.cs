@@ -29,7 +29,7 @@ namespace Common.DomainServices.CodeGeneration.Testing
             AdventureWorks_DataEntitiesDomainService service = new AdventureWorks_DataEntitiesDomainService();
             // Registration must come before the retrieve call, or the default provider answers and
             // no exception is raised.
-            service.Register((IAdventureWorks_DataEntitiesEntityProvider)new ExtendedEmployeeProvider());
+            service.Register(new ExtendedEmployeeProvider());
             // Passing depends only on the thrown exception type; the returned value is never read.
             service.RetrieveEmployees();
         }

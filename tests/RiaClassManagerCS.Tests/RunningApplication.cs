@@ -16,14 +16,14 @@ namespace RiaClassManagerCS.Tests
     {
         public static readonly Uri Address = new Uri(ConfigurationManager.AppSettings["ApplicationBaseAddress"]);
 
-        private static readonly string Web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../004_RiaClassManagerCSWeb"));
+        private static readonly string Web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../RiaClassManagerCS.Web"));
 
         private static Process application;
 
         [AssemblyInitialize]
         public static void Start(TestContext testContext)
         {
-            ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(Web, "start")) { UseShellExecute = false, RedirectStandardOutput = true };
+            ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(Web, "../start")) { UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables["PORT"] = Address.Port.ToString();
             application = Process.Start(start);
             Assert.AreEqual("RiaClassManagerCS.Web: http://localhost:" + Address.Port + "/", application.StandardOutput.ReadLine());
@@ -52,7 +52,7 @@ namespace RiaClassManagerCS.Tests
         /// </summary>
         public static string LastNameInDatabase(int personID)
         {
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(Web, "src/App_Data/School.db")))
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(Web, "App_Data/School.db")))
             using (SqliteCommand command = new SqliteCommand("SELECT LastName FROM Person WHERE PersonID = @personID AND HireDate IS NOT NULL", connection))
             {
                 connection.Open();
